@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using TimeRecorder.Classes;
 using Xunit;
 
+// Mono's Windows Forms crashes when forms are made on several threads at once
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TimeRecorder.Tests
 {
     public class LicensingTests
