@@ -27,7 +27,7 @@ namespace TimeRecorder.Classes
         {
             get 
             {
-                int minutes = 60 * tS.Hours + tS.Minutes;
+                int minutes = 60 * (24 * tS.Days + tS.Hours) + tS.Minutes;
                 return minutes; 
             }
             set 
@@ -38,7 +38,7 @@ namespace TimeRecorder.Classes
 
         public int Hours
         {
-            get { return tS.Hours; }
+            get { return 24 * tS.Days + tS.Hours; }
         }
 
         public int HoursMinutes

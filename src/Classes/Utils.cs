@@ -43,7 +43,12 @@ namespace TimeRecorder.Classes
                 {
                     if (!Convert.IsDBNull(dR[i]))
                     {
-                        sw.Write(dR[i].ToString());
+                        string value = dR[i].ToString();
+                        if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                        {
+                            value = "\"" + value.Replace("\"", "\"\"") + "\"";
+                        }
+                        sw.Write(value);
                     }
                     if (i < iColCount - 1)
                     {

@@ -25,6 +25,8 @@ namespace TimeRecorder.Tests
                 DataTable times = Enter(mainForm, "Letter to client", "1.5");
                 Assert.Single(times.Rows);
                 Assert.Equal(new object[] { "Letter to client", "1:30", 1.5m, 15m }, times.Rows[0].ItemArray);
+                Enter(mainForm, "Audit", "25");
+                Assert.Equal(new object[] { "Audit", "25:00", 25m, 250m }, times.Rows[1].ItemArray);
             }
         }
 
@@ -62,9 +64,10 @@ namespace TimeRecorder.Tests
             using (MainForm mainForm = new MainForm(false))
             {
                 mainForm.Show();
-                Utils.SaveDataTableToCsv(Enter(mainForm, "Letter to client", "1.5"), path);
+                Enter(mainForm, "Letter to client", "1.5");
+                Utils.SaveDataTableToCsv(Enter(mainForm, "Letter, \"urgent\"", "1.5"), path);
             }
-            Assert.Equal(new[] { "Task,Time,Hours,Units", "Letter to client,1:30,1.5,15" }, File.ReadAllLines(path));
+            Assert.Equal(new[] { "Task,Time,Hours,Units", "Letter to client,1:30,1.5,15", "\"Letter, \"\"urgent\"\"\",1:30,1.5,15" }, File.ReadAllLines(path));
             File.Delete(path);
         }
 
