@@ -27,8 +27,7 @@ namespace TimeRecorder.Classes
         {
             get 
             {
-                int minutes = 60 * (24 * tS.Days + tS.Hours) + tS.Minutes;
-                return minutes; 
+                return 60 * (24 * tS.Days + tS.Hours) + tS.Minutes;
             }
             set 
             {
@@ -50,13 +49,11 @@ namespace TimeRecorder.Classes
         {
             get
             {
-                decimal dT = ((decimal)this.Minutes) / (new decimal(60));
-                return dT;
+                return this.Minutes / 60m;
             }
             set
             {
-                int i = Convert.ToInt32(value * (new decimal(60)));
-                tS = new TimeSpan(0,i,0);
+                tS = new TimeSpan(0, Convert.ToInt32(value * 60m), 0);
             }
         }
 
@@ -82,14 +79,13 @@ namespace TimeRecorder.Classes
             get
             {
                 if (this.UnitSize > 0)
-                    return (((decimal)this.Minutes) / ((decimal)this.UnitSize));
+                    return (decimal)this.Minutes / this.UnitSize;
                 else
-                    return ((decimal)0.0);
+                    return 0m;
             }
             set
             {
-                int i = Convert.ToInt32(value * ((decimal)this.UnitSize));
-                tS = new TimeSpan(0, i, 0);
+                tS = new TimeSpan(0, Convert.ToInt32(value * this.UnitSize), 0);
             }
         }
        

@@ -10,7 +10,7 @@ namespace TimeRecorder.Classes
         {
             try
             {
-                Decimal dVal = Convert.ToDecimal(val);
+                Convert.ToDecimal(val);
                 //Convert and see if it breaks, if not then return true
                 return true;
             }
